@@ -770,7 +770,7 @@ namespace PhotoManager
             //settings
             if (System.IO.File.Exists(ClickOnceHelper.g_pathIni)==false)
             {
-                System.IO.File.CreateText(ClickOnceHelper.g_pathIni);
+                System.IO.File.CreateText(ClickOnceHelper.g_pathIni).Dispose();
             }
             List<string> lstSezioni = ClickOnceHelper.g_objManageINI.GetKeys(ClickOnceHelper.g_pathIni, "PRESETS");
             List<PresetsSchema> lstPresetsSchema = new List<PresetsSchema>();
