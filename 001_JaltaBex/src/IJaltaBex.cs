@@ -600,9 +600,8 @@ namespace JaltaBex
 
 
 			ObjectIdentifier = ObjectIdentifier.Replace('-', '_');
-			// Both prefixes are 16 characters, so the field name starts at index 16. Index 15 is
-			// checked for '@', and when it is not '@' the name is taken from 15, so the last
-			// prefix character is kept.
+			// Both prefixes are 16 characters, so the field name starts at index 16, after an
+			// optional '@'.
 			doFields = ((ObjectIdentifier.IndexOf("garrerenfld_get_") == 0)||
 						(ObjectIdentifier.IndexOf("garrerenfld_set_") == 0) );
 			if (doFields == false)
@@ -652,13 +651,13 @@ namespace JaltaBex
 			{
 				try
 				{
-					if (ObjectIdentifier[15] == '@')
+					if (ObjectIdentifier[16] == '@')
 					{
-						msg = ObjectIdentifier.Substring(16);
+						msg = ObjectIdentifier.Substring(17);
 					}
 					else
 					{
-						msg = ObjectIdentifier.Substring(15);
+						msg = ObjectIdentifier.Substring(16);
 					}
 					objectType = loadedObject.GetType();
 					solbenorFieldInfo = objectType.GetField(msg, BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase);
@@ -977,7 +976,7 @@ namespace JaltaBex
 			// to the first null byte.
 			GetModuleFileName(mHandle, (char*)c, size);
 			String fullName = new string(c);
-			idx = fullName.LastIndexOf("\\");
+			idx = fullName.LastIndexOf(Path.DirectorySeparatorChar);
 			if (idx != -1)
 			{
 				moduleFilePath = fullName.Substring(0, idx);
