@@ -12,6 +12,7 @@ namespace Enterprise.Tests.SYSATRO
     {
         public readonly string Cartella = Path.Combine(Path.GetTempPath(), "sysatro-" + Guid.NewGuid().ToString("N"));
         public readonly ServiziSYSATRO.ServiziSYSATRO Servizi;
+        private readonly IWebProxy m_objProxyPrecedente = WebRequest.DefaultWebProxy;
 
         public ServiziFixture()
         {
@@ -27,12 +28,13 @@ namespace Enterprise.Tests.SYSATRO
             tcp.Stop();
             Servizi = new ServiziSYSATRO.ServiziSYSATRO(strDati);
             Servizi.Avvia(iPorta);
-            WebRequest.DefaultWebProxy = new ProxyServizi(new Uri("http://127.0.0.1:" + iPorta + "/"), WebRequest.DefaultWebProxy);
+            WebRequest.DefaultWebProxy = new ProxyServizi(new Uri("http://127.0.0.1:" + iPorta + "/"), m_objProxyPrecedente);
         }
 
         public void Dispose()
         {
             Servizi.Ferma();
+            WebRequest.DefaultWebProxy = m_objProxyPrecedente;
         }
 
         private class ProxyServizi : IWebProxy
