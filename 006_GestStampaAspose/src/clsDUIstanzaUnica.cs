@@ -88,6 +88,7 @@ public class clsDUIstanzaUnica : intDefMethod
 	public string DataREN = "";
 	public string Stato_esportazione = "";
 	public string ALTRO = "";
+	public string N = "";
 	
 	
 	public mainPDFL.clsDatiAnagrafici DatiDichiarante = new mainPDFL.clsDatiAnagrafici();

@@ -717,7 +717,9 @@ namespace GestStampaAspose
                 }
                 else
                 {
-                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(v_strFilePath) { UseShellExecute = true });
+                    // Mono on Unix cannot start a document through the shell, so there the shell's
+                    // handler (xdg-open) is started by name with the path, its separators made '/'.
+                    System.Diagnostics.Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + v_strFilePath.Replace('\\', '/') + "\"") : new System.Diagnostics.ProcessStartInfo(v_strFilePath) { UseShellExecute = true });
                 }
                 return 0;
             }

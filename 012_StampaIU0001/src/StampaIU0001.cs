@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
-using GestStampaAspose.mainPDFL;
+using static GestStampaAspose.mainPDFL;
 using System.Collections;
 using Microsoft.Win32;
 
@@ -275,7 +275,7 @@ namespace StampaIU0001
                         // down. One "X" line sets this flag when the declarant block is enabled,
                         // and always sets chkFOTOCOPIA_DICH.
                         case "SI_ALLE_DOCIDENT":
-                            if (sValoreCampo.Trim().Length > 0 && sValoreCampo.CompareTo("X") == 0) istanza_unica.chkALL_DOCDICHIARANTE = true;
+                            if (sValoreCampo.Trim().Length > 0 && sValoreCampo.CompareTo("X") == 0) istanza_unica.chkFOTOCOPIADOC = true;
                             break;
                     }
                 }
