@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Aspose.Pdf.Generator;
 
 namespace GestioneStampeAspose
 {

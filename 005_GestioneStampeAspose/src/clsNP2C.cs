@@ -1878,29 +1878,28 @@ namespace GestioneStampeAspose
                     // the template.
                     objForm.FillField("DataConformitàCC", this.DatiDocumentazione.CartaCircolazione.DataConformita.Valore);
                     objForm.FillField("DataEsteraCC", this.DatiDocumentazione.CartaCircolazione.DataEstera.Valore);
-                    // Checkboxes are set only when the flag's enum name is exactly "Si". Renaming
-                    // that enum member silently stops every box from being ticked. Any other value
-                    // leaves the template's own state.
-                    if (this.DatiDocumentazione.isLeasing.ToString() == "Si")
+                    // Checkboxes are set only when the flag is Si (S is the same value). Any other
+                    // value leaves the template's own state.
+                    if (this.DatiDocumentazione.isLeasing == mainPDFL.ConfermaCheck.Si)
                     {
                         objForm.FillField("chkLeasing", true);
                     }
                     objForm.FillField("DataScadenzaLeasing", this.DatiDocumentazione.DataScadenzaLeasing.Valore);
-                    if (this.DatiDocumentazione.isPattoRiservatoDominio.ToString() == "Si")
+                    if (this.DatiDocumentazione.isPattoRiservatoDominio == mainPDFL.ConfermaCheck.Si)
                     {
                         objForm.FillField("chkPattoRiservatoDominio", true);
                     }
 
                     objForm.FillField("ImportoConcorrenza", this.DatiDocumentazione.ImportoConcorrenza.Valore);
-                    if (this.DatiDocumentazione.isAttoSoggettoIVA.ToString() == "Si")
+                    if (this.DatiDocumentazione.isAttoSoggettoIVA == mainPDFL.ConfermaCheck.Si)
                     {
                         objForm.FillField("AttoSoggettoIVA", true);
                     }
-                    if (this.DatiDocumentazione.isTitoloCumulativo.ToString() == "Si")
+                    if (this.DatiDocumentazione.isTitoloCumulativo == mainPDFL.ConfermaCheck.Si)
                     {
                         objForm.FillField("TitoloCumulativo", true);
                     }
-                    if (this.DatiDocumentazione.isRavvedimentoOperoso.ToString() == "Si")
+                    if (this.DatiDocumentazione.isRavvedimentoOperoso == mainPDFL.ConfermaCheck.Si)
                     {
                         objForm.FillField("RavvedimentoOperoso", true);
                     }
@@ -1966,15 +1965,15 @@ namespace GestioneStampeAspose
                     // harmless because the defaults only fill zeros and reset sizes.
                     objForm.FillField("IstanzaAcquirenteTesto", this.DatiIstanzaAcquirente.TestoIstanza.Valore);
 
-                    if (this.DatiIstanzaAcquirente.isLegaleRappresentante.ToString() == "Si")
+                    if (this.DatiIstanzaAcquirente.isLegaleRappresentante == mainPDFL.ConfermaCheck.Si)
                     {
                         objForm.FillField("CheckLegale", true);
                     }
-                    if (this.DatiIstanzaAcquirente.isProcuratoreMandatario.ToString() == "Si")
+                    if (this.DatiIstanzaAcquirente.isProcuratoreMandatario == mainPDFL.ConfermaCheck.Si)
                     {
                         objForm.FillField("CheckProcuratore", true);
                     }
-                    if (this.DatiIstanzaAcquirente.isLocatarioDitta.ToString() == "Si")
+                    if (this.DatiIstanzaAcquirente.isLocatarioDitta == mainPDFL.ConfermaCheck.Si)
                     {
                         objForm.FillField("CheckLocatario", true);
                     }
@@ -1988,11 +1987,11 @@ namespace GestioneStampeAspose
 
                     // The two VAT boxes are set independently from two flags. If both are Si, both
                     // boxes are ticked.
-                    if (this.DatiIstanzaAcquirente.isAttoNonIVA.ToString() == "Si")
+                    if (this.DatiIstanzaAcquirente.isAttoNonIVA == mainPDFL.ConfermaCheck.Si)
                     {
                         objForm.FillField("CheckIVANO", true);
                     }
-                    if (this.DatiIstanzaAcquirente.isAttoIVA.ToString() == "Si")
+                    if (this.DatiIstanzaAcquirente.isAttoIVA == mainPDFL.ConfermaCheck.Si)
                     {
                         objForm.FillField("CheckIVASI", true);
                     }
@@ -2013,12 +2012,12 @@ namespace GestioneStampeAspose
                     objForm.FillField("IndirizzoIstanzaVenditore", this.DatiIstanzaAcquirente.DatiVenditore.DatiResidenza.Indirizzo.Valore);
                     objForm.FillField("NumeroCivicoIstanzaVenditore", this.DatiIstanzaAcquirente.DatiVenditore.DatiResidenza.Civico.Valore);
                     objForm.FillField("CAPIstanzaVenditore", this.DatiIstanzaAcquirente.DatiVenditore.DatiResidenza.Cap.Valore);
-                    if (this.DatiIstanzaAcquirente.isVenditoreProcuratoreMandatario.ToString() == "Si")
+                    if (this.DatiIstanzaAcquirente.isVenditoreProcuratoreMandatario == mainPDFL.ConfermaCheck.Si)
                     {
                         objForm.FillField("CheckProcuratoreVend", true);
                     }
                     
-                    if (this.DatiIstanzaAcquirente.isVenditoreLegaleRappresentante.ToString() == "Si")
+                    if (this.DatiIstanzaAcquirente.isVenditoreLegaleRappresentante == mainPDFL.ConfermaCheck.Si)
                     {
                         objForm.FillField("CheckLegaleVend", true);
                     }

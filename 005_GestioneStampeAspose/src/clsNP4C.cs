@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using mainPDFL;
+using static GestioneStampeAspose.mainPDFL;
 using System.Reflection;
 using System.IO;
 using System.Windows.Forms;
@@ -14,7 +14,7 @@ namespace GestioneStampeAspose
     public class clsNP4C : intDefMethod
     {
         private bool m_blnModello;
-        private mainPDFL.mainPDFL m_mainPDFL = new mainPDFL.mainPDFL();
+        private mainPDFL m_mainPDFL = new mainPDFL();
         private string m_strPathTemp = "";
         private string m_strErrore = "";
         private CampoCoordinate m_strUfficioOperativo = new CampoCoordinate();

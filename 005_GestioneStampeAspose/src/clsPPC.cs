@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using mainPDFL;
+using static GestioneStampeAspose.mainPDFL;
 using System.IO;
 using System.Windows.Forms;
 
@@ -13,7 +13,7 @@ namespace GestioneStampeAspose
     public class clsPPC : intDefMethod
     {
         private bool m_blnModello;
-        private mainPDFL.mainPDFL m_mainPDFL = new mainPDFL.mainPDFL();
+        private mainPDFL m_mainPDFL = new mainPDFL();
         private string m_strPathTemp = "";
         private string m_strErrore = "";
         private CampoCoordinate m_strTarga = new CampoCoordinate();

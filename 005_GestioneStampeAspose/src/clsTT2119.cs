@@ -689,7 +689,7 @@ namespace GestioneStampeAspose
                 m_objAziendaAgricola.Indirizzo.FontSize = 12;
                 // "U" is set only for the UMA type. For other types, CheckUMA keeps whatever value
                 // it already had.
-                if(m_objAziendaAgricola.Titolarita.TipologiaUMA == clsProtocolloUMA.TipologiaAziendaUMA.UMA)
+                if(m_objAziendaAgricola.Titolarita.TipologiaUMA == mainPDFL.TipoUMA.UMA)
                     m_objAziendaAgricola.Titolarita.CheckUMA.Valore = "U";
                 if (m_objAziendaAgricola.Titolarita.CheckUMA.X == 0)
                     m_objAziendaAgricola.Titolarita.CheckUMA.X = 1730;

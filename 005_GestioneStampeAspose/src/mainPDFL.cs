@@ -967,8 +967,9 @@ namespace GestioneStampeAspose
                 else
                 {
                     // UseShellExecute is what lets a document path, rather than an executable, be
-                    // started.
-                    ProcessStartInfo pInfo = new ProcessStartInfo(v_strFilePath);
+                    // started. Mono on Unix cannot start a document that way, so there the shell's
+                    // handler (xdg-open) is started by name with the path, its separators made '/'.
+                    ProcessStartInfo pInfo = Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + v_strFilePath.Replace('\\', '/') + "\"") : new ProcessStartInfo(v_strFilePath);
                     pInfo.UseShellExecute = true;
                     Process.Start(pInfo);
                 }
@@ -1020,11 +1021,11 @@ namespace GestioneStampeAspose
                     {
                         int lastSpace = obj.Substring(cursor, LineLength).LastIndexOf(" ");
                         // Without a space in the window, the window is cut hard at LineLength
-                        // characters.
+                        // characters, and no character is skipped after it.
                         if (lastSpace < 0) { lastSpace = LineLength; }
                         string str = obj.Substring(cursor, lastSpace);
                         returnbody = returnbody + str + "[br]";
-                        cursor += lastSpace + 1;
+                        cursor += lastSpace + (lastSpace < LineLength ? 1 : 0);
                     }
                     if (cursor < tmpInt)
                     {
@@ -1279,7 +1280,8 @@ namespace GestioneStampeAspose
         public enum TipoUMA
         {
             RilasciataPrimaDel31_03_1979,
-            NessunRilascio
+            NessunRilascio,
+            UMA
         }
         public class clsTitolarita
         {
@@ -1395,11 +1397,12 @@ namespace GestioneStampeAspose
             #endregion
         }
         /// <summary>
-        /// No is 0, so every flag in the form classes reads as No until it is set.
+        /// No is 0, so every flag in the form classes reads as No until it is set. S is Si.
         /// </summary>
         public enum ConfermaCheck
         {
             Si=1,
+            S=Si,
             No=0
         }
         public enum FontStile

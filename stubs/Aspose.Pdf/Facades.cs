@@ -168,10 +168,11 @@ namespace Aspose.Pdf.Facades
 
         public void BindPdf(string srcFile) { m_strFile = srcFile; }
 
-        /// <summary>Hands the bound PDF to the CUPS queue named in the settings (`lp -d NAME -o media=A4 FILE`).</summary>
+        /// <summary>Hands the bound PDF to the CUPS queue named in the settings (`lp -d NAME -o media=A4 FILE`);
+        /// lp is no Mono program, so the path's Windows separators are made '/'.</summary>
         public void PrintDocumentWithSettings(PrinterSettings printerSettings)
         {
-            var tmpInfo = new ProcessStartInfo("lp", "-d \"" + printerSettings.PrinterName + "\" -o media=A4 \"" + m_strFile + "\"")
+            var tmpInfo = new ProcessStartInfo("lp", "-d \"" + printerSettings.PrinterName + "\" -o media=A4 \"" + m_strFile.Replace('\\', '/') + "\"")
             { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true };
             using (Process tmpProc = Process.Start(tmpInfo))
             {
