@@ -8,7 +8,6 @@ using System.Security.Permissions;
 using System.Threading;
 using System.Windows.Forms;
 using GestioneFatturaElettronica;
-using Microsoft.InteropFormTools;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 

@@ -399,6 +399,7 @@ namespace GestioneStampeAspose
                     m_mainPDFL.addText(m_strAltroMotivo,        false);
                     // VAlore calcolato in tempo reale
                     m_mainPDFL.addText(this.CheckControllo , false);
+                    m_mainPDFL.addText(m_strTargaFronte, false);
 
                     
                     // Inserisco i campi Coordinate di DatiVeicolo 

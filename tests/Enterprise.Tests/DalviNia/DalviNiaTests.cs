@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -18,22 +17,32 @@ namespace Enterprise.Tests.DalviNia
             return (int)typeof(Arguments).Assembly.EntryPoint.Invoke(null, new object[] { args });
         }
 
-        // Starts the stand-in on a free loopback port, points the proxy's setting at it and runs Main.
+        // Starts the stand-in on a free loopback port and runs the program in its own AppDomain from a
+        // copy beside a DalviNia.exe.config whose service setting points at that port (the
+        // web-service runtime changes the configuration of the domain it runs in).
         private static int MainControServizio(params string[] args)
         {
             TcpListener tcp = new TcpListener(IPAddress.Loopback, 0);
             tcp.Start();
             int porta = ((IPEndPoint)tcp.LocalEndpoint).Port;
             tcp.Stop();
-            ServizioVisureDTT servizio = new ServizioVisureDTT(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "veicoli.xml"));
+            string strBin = AppDomain.CurrentDomain.BaseDirectory;
+            string strDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dalvinia-" + Guid.NewGuid().ToString("N"))).FullName;
+            File.Copy(Path.Combine(strBin, "DalviNia.exe"), Path.Combine(strDir, "DalviNia.exe"));
+            File.WriteAllText(Path.Combine(strDir, "DalviNia.exe.config"), File.ReadAllText(Path.Combine(strBin, "DalviNia.exe.config")).Replace("127.0.0.1:8709", "127.0.0.1:" + porta));
+            ServizioVisureDTT servizio = new ServizioVisureDTT(Path.Combine(strBin, "veicoli.xml"));
             servizio.Avvia(porta);
+            AppDomain dominio = AppDomain.CreateDomain("DalviNia", null, new AppDomainSetup { ApplicationBase = strDir });
             try
             {
-                var settings = (ApplicationSettingsBase)typeof(Arguments).Assembly.GetType("DalviNia.Properties.Settings").GetProperty("Default").GetValue(null);
-                settings["DalviNia_it_gartavik_visuredtt_WebServiceVisureDTT"] = "http://127.0.0.1:" + porta + "/VisureDTT/WebServiceVisureDTT.asmx";
-                return EseguiMain(args);
+                return dominio.ExecuteAssembly(Path.Combine(strDir, "DalviNia.exe"), args);
             }
-            finally { servizio.Ferma(); }
+            finally
+            {
+                AppDomain.Unload(dominio);
+                servizio.Ferma();
+                Directory.Delete(strDir, true);
+            }
         }
 
         [Fact]
