@@ -28,15 +28,16 @@ namespace HostJaltaBex
 			int			v_hContainer = 0;
 			int			v_hControllo = 0;
 			object[]	v_objArgs = new object[1];
-			object[]	v_objItems = new object[] { "Testo scritto dall'host con ExecFunction(\"AppendText\")." };
+			// OLE colour 0x0000FF (BGR): red.
+			object[]	v_objItems = new object[] { 0x0000FF };
 
 			base.OnLoad(e);
 			m_objBex = new IJaltaBex();
-			// The framework's RichTextBox, loaded by name, strong name, version and culture.
-			v_iRet = m_objBex.LoadEntity("System.Windows.Forms", "b77a5c561934e089", "", "4.0.0.0", "neutral", "", "");
+			// The project's own SYSATRO control (002), loaded by assembly and class name.
+			v_iRet = m_objBex.LoadEntity("InteropServizioSYSATRO", "", "", "", "", "", "");
 			if (v_iRet == 0)
 			{
-				v_iRet = m_objBex.LoadNameSpaceClass("System.Windows.Forms.RichTextBox", 0, 0, ref v_objArgs);
+				v_iRet = m_objBex.LoadNameSpaceClass("InteropServizioSYSATRO.InteropServizioSYSATRO", 0, 0, ref v_objArgs);
 			}
 			if (v_iRet != 0)
 			{
@@ -46,9 +47,9 @@ namespace HostJaltaBex
 			m_objBex.GetContainer((int)Handle, 10, 10, 410, 220, ref v_hContainer);
 			m_objBex.LoadContainer(v_hContainer, 0, 0, 400, 210, ref v_hControllo);
 			// The host's parameter store (COM "Marshal.ParmStore.1") cannot be created under Mono,
-			// so after AppendText has run ExecFunction reports that failure.
-			v_iRet = m_objBex.ExecFunction("AppendText", "HOST", ref v_objItems);
-			Scrivi("Contenitore " + v_hContainer + ", controllo " + v_hControllo + "; AppendText = " + v_iRet + " " + m_objBex.GetLastErrorMessage());
+			// so after set_BackgroundColor has run ExecFunction reports that failure.
+			v_iRet = m_objBex.ExecFunction("set_BackgroundColor", "HOST", ref v_objItems);
+			Scrivi("Contenitore " + v_hContainer + ", controllo " + v_hControllo + "; set_BackgroundColor = " + v_iRet + " " + m_objBex.GetLastErrorMessage());
 		}
 
 		protected override void OnFormClosed(FormClosedEventArgs e)
