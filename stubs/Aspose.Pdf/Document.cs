@@ -18,6 +18,7 @@ namespace Aspose.Pdf
     /// <summary>Never accepts a licence: the library stays in evaluation mode.</summary>
     public class License
     {
+        // No licence is ever accepted: the library stays in evaluation mode.
         public void SetLicense(Stream licenseStream) { }
     }
 
