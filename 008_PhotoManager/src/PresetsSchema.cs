@@ -14,5 +14,11 @@ namespace PhotoManager
        public double ZOOM_FIRMA = 0;
        public uint ROTAZIONE_FIRMA = 0;
        public uint ROTAZIONE_FOTO = 0;
+
+       // The preset list shows each preset by its name.
+       public override string ToString()
+       {
+           return NOME_PRESETS;
+       }
     }
 }
