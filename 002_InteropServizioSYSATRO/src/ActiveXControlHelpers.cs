@@ -55,18 +55,20 @@ internal static class ComRegistration
         }
     }
 
-    // The type library takes the assembly's Guid attribute when it has one, else a Guid fixed by
-    // the assembly's name (Mono does not implement Marshal.GetTypeLibGuidForAssembly).
+    // The type library takes the id that regasm registers it under; where the runtime does not
+    // implement Marshal.GetTypeLibGuidForAssembly (Mono), a Guid fixed by the assembly's name.
     private static Guid GetTypeLibGuid(Assembly asm)
     {
-        GuidAttribute attr = (GuidAttribute)Attribute.GetCustomAttribute(asm, typeof(GuidAttribute));
-        if (attr != null)
+        try
         {
-            return new Guid(attr.Value);
+            return Marshal.GetTypeLibGuidForAssembly(asm);
         }
-        using (MD5 md5 = MD5.Create())
+        catch (NotImplementedException)
         {
-            return new Guid(md5.ComputeHash(Encoding.UTF8.GetBytes(asm.GetName().Name)));
+            using (MD5 md5 = MD5.Create())
+            {
+                return new Guid(md5.ComputeHash(Encoding.UTF8.GetBytes(asm.GetName().Name)));
+            }
         }
     }
 }
