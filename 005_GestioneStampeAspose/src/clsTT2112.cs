@@ -473,6 +473,7 @@ namespace GestioneStampeAspose
                     m_mainPDFL.addText(this.DatiNascita.Provincia, false);
                     m_mainPDFL.addText(this.DatiNascita.Stato, false);
                     m_mainPDFL.addText(this.DatiNascita.DataNascita, false);
+                    m_mainPDFL.addText(this.DatiNascita.Cittadinanza, false);
 
                     m_mainPDFL.addText(this.CodiceFiscale, false);
 

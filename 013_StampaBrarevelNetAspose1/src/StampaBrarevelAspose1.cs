@@ -1952,10 +1952,10 @@ namespace StampaBrarevelNetAspose1
                         if (strValoreRiga.Trim().Length > 0) { NP1B.DatiDocumentazione.isPattoRiservatoDominio = ConfermaCheck.S; }
                         break;
                     case "DataAggiornam":
-                        NP1B.DatiDocumentazione.CartaCircolazione.DataAggiornamento.Valore = strValoreRiga;
+                        NP1B.DatiDocumentazione.CartaCircolazione.DataImmatricolazione.Valore = strValoreRiga;
                         break;
                     case "DataNuovoRilasc":
-                        NP1B.DatiDocumentazione.CartaCircolazione.DataNuovoRilascio.Valore = strValoreRiga;
+                        NP1B.DatiDocumentazione.CartaCircolazione.DataEffettivoRilascio.Valore = strValoreRiga;
                         break;
                     case "AttoSoggettoIva":
                         if (strValoreRiga.Trim().Length > 0) { NP1B.DatiDocumentazione.isAttoSoggettoIVA = ConfermaCheck.S; }

@@ -42,7 +42,8 @@ namespace Enterprise.Tests.Stampa013
             // NP3C and NP1B labels
             new[] { "NumProgrPratic", "PR-3030" }, new[] { "Targa", "GH789IJ" }, new[] { "CognODenomContro", "ROSSI" },
             new[] { "CognODenomFavore", "NERI" }, new[] { "Generalita1", "AG-888" }, new[] { "Generalita2", "STUDIO SUD" },
-            new[] { "AltriDati1", "NOTE LIBERE" }, new[] { "TotalePrimaPres", "99,00" } };
+            new[] { "AltriDati1", "NOTE LIBERE" }, new[] { "TotalePrimaPres", "99,00" },
+            new[] { "DataAggiornam", "12/03/2021" }, new[] { "DataNuovoRilasc", "15/04/2022" } };
 
         private string ScriviDati()
         {
@@ -101,7 +102,7 @@ namespace Enterprise.Tests.Stampa013
         }
 
         [Theory]
-        [InlineData("NP1B", "N", "PR-3030|GH789IJ|NERI|NOTE LIBERE|AG-888|STUDIO SUD|99,00|novantanove/00")]
+        [InlineData("NP1B", "N", "PR-3030|GH789IJ|NERI|NOTE LIBERE|AG-888|STUDIO SUD|99,00|novantanove/00|12/03/2021|15/04/2022")]
         [InlineData("NP2C", "SSSSSSSSSSSSSN", "PR-2020|SASSARI|CD456EF|AUTOVETTURA|BIANCHI|VERDI|STUDIO NORD|milleduecentocinquanta/50|RETRO-9|ISTANZA")]
         [InlineData("NP2D", "SSSSSSSSSSSSSN", "PR-2020|CD456EF|AUTOVETTURA|BIANCHI|VERDI|AG-777|RETRO-9|ISTANZA|REP-99")]
         [InlineData("NP3C", "SSSSSSSSSN", "PR-3030|GH789IJ|ROSSI|NERI|AG-888|STUDIO SUD|novantanove/00")]
@@ -123,8 +124,9 @@ namespace Enterprise.Tests.Stampa013
             Assert.Empty(Directory.GetFiles(Path.Combine(m_strDir, "anteprima")));
             string strNome = Path.GetFileName(Directory.GetFiles(m_strDir, "tmp*.pdf").Single());
             string strStampato = null;
+            // the PDF is read once CUPS holds no job of the queue (Ghostscript writes it in place)
             for (int i = 0; i < 120 && strStampato == null; i++, Thread.Sleep(500))
-                strStampato = Directory.Exists(strCartella) ? Directory.GetFiles(strCartella, strNome + "*").FirstOrDefault() : null;
+                strStampato = Directory.Exists(strCartella) && Esegui("lpstat", "-o PDF").Trim() == "" ? Directory.GetFiles(strCartella, strNome + "*").FirstOrDefault() : null;
             Assert.NotNull(strStampato);
             Assert.Equal(2, Pagine(strStampato));
         }

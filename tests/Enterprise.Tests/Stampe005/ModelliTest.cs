@@ -74,10 +74,10 @@ namespace Enterprise.Tests.Stampe005
             string dir = NuovaCartella();
             var tt = new clsTT2112(dir);
             tt.Cognome.Valore = "BIANCHI"; tt.Nome.Valore = "ANNA"; tt.CodiceFiscale.Valore = "BNCNNA80A41H501U";
-            tt.DatiNascita.Luogo.Valore = "NAPOLI"; tt.DatiResidenza.Cap.Valore = "00100";
+            tt.DatiNascita.Luogo.Valore = "NAPOLI"; tt.DatiNascita.Cittadinanza.Valore = "ITALIANA"; tt.DatiResidenza.Cap.Valore = "00100";
             tt.TipoModulo = clsTT2112.TipoTT2112.Conseguimento; tt.CategoriaPatenteRichiesta.Valore = "CATB";
             Assert.Equal(0, tt.printDocument("", true));
-            Contiene(Testo(dir), "BIANCHI", "ANNA", "BNCNNA80A41H501U", "NAPOLI", "00100", "CATB");
+            Contiene(Testo(dir), "BIANCHI", "ANNA", "BNCNNA80A41H501U", "NAPOLI", "ITALIANA", "00100", "CATB");
         }
 
         [Fact]
