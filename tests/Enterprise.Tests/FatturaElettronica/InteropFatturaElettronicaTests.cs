@@ -23,6 +23,8 @@ namespace Enterprise.Tests.FatturaElettronica
 
         public ServizioFatturaElettronica()
         {
+            // as in SYSATRO's fixture: no Windows Forms context on the threads that wait for the service
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             string strBin = Path.GetDirectoryName(new Uri(typeof(ServizioFatturaElettronica).Assembly.CodeBase).LocalPath);
             Directory.CreateDirectory(Cartella);
             File.Copy(Path.Combine(strBin, "fatture.xml"), Path.Combine(Cartella, "fatture.xml"));

@@ -16,6 +16,9 @@ namespace Enterprise.Tests.SYSATRO
 
         public ServiziFixture()
         {
+            // Under Mono, HttpWebRequest resumes on the calling thread's SynchronizationContext: a control made
+            // on a test thread would install the Windows Forms one, which nothing pumps while the call waits.
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             Directory.CreateDirectory(Cartella);
             string strDati = Path.Combine(Cartella, "dati.xml");
             File.WriteAllText(strDati, "<dati><utente nome='operatore' password='segreta' />" +
