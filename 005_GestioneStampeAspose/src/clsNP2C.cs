@@ -2049,41 +2049,15 @@ namespace GestioneStampeAspose
                 foreach (mainPDFL.OpzioniPagina item in v_lstPageDefinition)
                 {
                     // With more than one entry, pdfWriterModel holds only the collected pages,
-                    // renumbered 1..n in list order. The template page numbers must be mapped onto
-                    // those positions before extraction. With one entry, the whole filled form was
-                    // saved, so the template number is used unchanged.
-                    if (v_lstPageDefinition.Count != 1)
-                    {
-                        // Once the first pass has rewritten the page numbers to {1, 2}, neither
-                        // condition matches again, so later passes leave them alone. Reaching this
-                        // point means the loop is running and Count is not 1, so the list has at
-                        // least two entries and index 1 exists.
-                        if (v_lstPageDefinition[0].NumeroPagina == 2 && v_lstPageDefinition[1].NumeroPagina == 3)
-                        {
-                            // The pair {2, 3} becomes {1, 2}, because page 2 was stored first and
-                            // page 3 second. This writes into the caller's OpzioniPagina objects,
-                            // so the caller sees the new numbers after the call.
-                            v_lstPageDefinition[0].NumeroPagina = 1;
-                            v_lstPageDefinition[1].NumeroPagina = 2;
-                        }
-                        if (v_lstPageDefinition[0].NumeroPagina == 1 && v_lstPageDefinition[1].NumeroPagina == 3)
-                        {
-                            // The pair {1, 3} becomes {1, 2}, because template page 3 was stored
-                            // as the second page. Only the first two entries are remapped. A third
-                            // entry keeps its template number, so {1, 2, 3} works only because it
-                            // already matches its positions.
-                            v_lstPageDefinition[1].NumeroPagina = 2;
-                        }
-                    }
-                    // On the first pass this runs after the rewrite above, so entry 0 is added
-                    // with its remapped number. Later entries are read after the rewrite too, so
-                    // every number added here refers to a position in pdfWriterModel.
-                    PageList.Add(item.NumeroPagina);
+                    // numbered 1..n in list order, so the entry's position is added whatever its
+                    // template number. With one entry, the whole filled form was saved, so the
+                    // template number is used unchanged. The caller's OpzioniPagina objects are
+                    // left as they are.
+                    PageList.Add(v_lstPageDefinition.Count != 1 ? PageList.Count + 1 : item.NumeroPagina);
                 }
                 MemoryStream outpdfTemplateModel = new MemoryStream();
                 // Extract copies the listed page numbers from pdfWriterModel into a new stream.
-                // Every number in PageList must exist in that stream; the renumbering above keeps
-                // this true for the multi-page case.
+                // Every number in PageList must exist in that stream.
                 objEditorPDF.Extract(pdfWriterModel, PageList.ToArray(), outpdfTemplateModel);
 
                 //crea file temporaneo
