@@ -2510,8 +2510,7 @@ namespace GestioneStampeAspose
                         frmStampa.Save(MyFileStreamOut);
                     }
                 }
-                // Filled only after the fill loop, so the remap below is applied before any page
-                // number is collected.
+                // Filled only after the fill loop.
                 List<int> lstExportPags = new List<int>();
 
                 foreach (mainPDFL.OpzioniPagina oPage in v_lstPageDefinition)
@@ -2520,31 +2519,15 @@ namespace GestioneStampeAspose
                     if (v_lstPageDefinition.Count != 1)
                     {
                         // Pages copied into outputDocument are numbered from 1 in the order they
-                        // were added, so template page numbers have to be turned into positions
-                        // before the extraction. A request for pages 2 and 3 yields a two-page
-                        // document, so 2,3 becomes 1,2. A request for 1 and 3 becomes 1,2 as well.
-                        // Only these two pairs, at the head of the list, are remapped.
-                        if (v_lstPageDefinition[0].NumeroPagina == 2 && v_lstPageDefinition[1].NumeroPagina == 3)
-                        {
-                            // The remap writes into the caller's OpzioniPagina objects. A second
-                            // call with the same list therefore copies template pages 1 and 2
-                            // rather than 2 and 3.
-                            v_lstPageDefinition[0].NumeroPagina = 1;
-                            v_lstPageDefinition[1].NumeroPagina = 2;
-                        }
-                        // This check runs after the first one. A list that was 2,3 is already 1,2
-                        // by now and does not match here. A list of 1,3 keeps its 1 and gets 2.
-                        if (v_lstPageDefinition[0].NumeroPagina == 1 && v_lstPageDefinition[1].NumeroPagina == 3)
-                        {
-                            v_lstPageDefinition[1].NumeroPagina = 2;
-                        }
+                        // were added, so template page numbers are turned into positions before
+                        // the extraction. A request for pages 2 and 3 yields a two-page document,
+                        // so 2,3 gives {1,2}. The caller's OpzioniPagina objects are not changed.
+                        lstExportPags.Add(lstExportPags.Count + 1);
                     }
-
-
-                    // The remap happens on the first pass, before the first Add, so every number
-                    // collected is already a position in the copied document. For example, 2,3
-                    // gives {1,2}.
-                    lstExportPags.Add(oPage.NumeroPagina);
+                    else
+                    {
+                        lstExportPags.Add(oPage.NumeroPagina);
+                    }
 
                     
                 }
@@ -2570,7 +2553,7 @@ namespace GestioneStampeAspose
                 // The printer result is returned unchanged, and a 1 from printDirectly looks the
                 // same as this method's own failure code. Only the failure paths of this method
                 // set Errore, so an empty Errore tells the two apart.
-                int iRitorno = m_mainPDFL.printDirectly(m_strNomeStampante, m_blnAnteprima, m_strPathTemp, 0, 0);
+                int iRitorno = m_mainPDFL.printDirectly(m_strNomeStampante, m_blnAnteprima, m_strPathTemp, leftOffset, topOffset);
                 return iRitorno;
 
 
