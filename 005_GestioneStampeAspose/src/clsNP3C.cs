@@ -1443,11 +1443,7 @@ namespace GestioneStampeAspose {
                 List<int> PagesToExtract = new List<int>();
                 foreach (mainPDFL.OpzioniPagina page in v_lstPageDefinition)
                 {
-
-                    if (v_lstPageDefinition[0].NumeroPagina == 2) v_lstPageDefinition[0].NumeroPagina = 1;
-
-
-                    PagesToExtract.Add(page.NumeroPagina);
+                    PagesToExtract.Add(PagesToExtract.Count + 1);
                 }
 
                 System.IO.MemoryStream m2 = new System.IO.MemoryStream();
@@ -1475,7 +1471,7 @@ namespace GestioneStampeAspose {
                 // is.
                 int result = m_mainPDFL.printDirectly(
                     m_strNomeStampante,
-                    m_blnAnteprima, m_strPathTemp, 0, 0);
+                    m_blnAnteprima, m_strPathTemp, leftOffset, topOffset);
 
                 return result;
                 
