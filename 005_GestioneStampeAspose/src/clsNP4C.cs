@@ -334,7 +334,7 @@ namespace GestioneStampeAspose
                 foreach (int liPage in liPages)
                 {
                     m_mainPDFL.setPage(liPage);
-                    m_mainPDFL.addText(m_strUfficioOperativo, false);
+                    m_mainPDFL.addText(UfficioOpertivo, false);
                     m_mainPDFL.addText(Targa, false);
                     // i is 1-based. Page 2 covers people 6 to 10, stored at indexes 5 to 9.
                     for (int i = 5 * (liPage - 1) + 1; i <= 5*liPage; i++)
