@@ -97,10 +97,9 @@ namespace GestioneStampeAspose
         {
             get 
             { 
-                // The stored value is rewritten: "M" becomes "o" and anything else becomes "a". A
-                // second read then sees "o" and yields "a", so this getter holds only for the
-                // first read after a set.
-                if (m_strSesso.Valore.Equals("M"))
+                // The stored value is rewritten: "M" becomes "o" and anything else becomes "a". An
+                // already rewritten "o" stays "o", so repeated reads give the same result.
+                if (m_strSesso.Valore.Equals("M") || m_strSesso.Valore.Equals("o"))
                 {
                     m_strSesso.Valore = "o";
                 }
@@ -468,37 +467,36 @@ namespace GestioneStampeAspose
               
                 // All fields go on page 1, however many pages the document has.
                 m_mainPDFL.setPage(1);
-                m_mainPDFL.addText(m_strCognome, false);
-                m_mainPDFL.addText(m_strNome, false);
-                // Sesso and Targa are read through their properties, so the "M" mapping and the
-                // default positions apply at this point. The remaining fields are passed as they
-                // are stored.
+                m_mainPDFL.addText(Cognome, false);
+                m_mainPDFL.addText(Nome, false);
+                // All fields are read through their properties, so the "M" mapping and the
+                // default positions apply at this point.
                 m_mainPDFL.addText(Sesso, false);
-                m_mainPDFL.addText(m_strCodiceFiscale, false);
-                m_mainPDFL.addText(m_objDatiNascita.Luogo, false);
-                m_mainPDFL.addText(m_objDatiNascita.Provincia, false);
-                m_mainPDFL.addText(m_objDatiNascita.Stato, false);
-                m_mainPDFL.addText(m_objDatiNascita.NascitaGG, false);
-                m_mainPDFL.addText(m_objDatiNascita.NascitaMM, false);
-                m_mainPDFL.addText(m_objDatiNascita.NascitaAA, false);
-                m_mainPDFL.addText(m_objDatiResidenza.Comune, false);
-                m_mainPDFL.addText(m_objDatiResidenza.Provincia, false);
-                m_mainPDFL.addText(m_objDatiResidenza.Indirizzo, false);
-                m_mainPDFL.addText(m_objDatiResidenza.Civico, false);
-                m_mainPDFL.addText(m_objDatiResidenza.Cap, false);
-                m_mainPDFL.addText(m_strTelefono1.Prefisso, false);
-                m_mainPDFL.addText(m_strTelefono1.Numero, false);
-                m_mainPDFL.addText(m_strTelefono2.Prefisso, false);
-                m_mainPDFL.addText(m_strTelefono2.Numero, false);
-                m_mainPDFL.addText(m_strTelefono3.Prefisso, false);
-                m_mainPDFL.addText(m_strTelefono3.Numero, false);
+                m_mainPDFL.addText(CodiceFiscale, false);
+                m_mainPDFL.addText(DatiNascita.Luogo, false);
+                m_mainPDFL.addText(DatiNascita.Provincia, false);
+                m_mainPDFL.addText(DatiNascita.Stato, false);
+                m_mainPDFL.addText(DatiNascita.NascitaGG, false);
+                m_mainPDFL.addText(DatiNascita.NascitaMM, false);
+                m_mainPDFL.addText(DatiNascita.NascitaAA, false);
+                m_mainPDFL.addText(DatiResidenza.Comune, false);
+                m_mainPDFL.addText(DatiResidenza.Provincia, false);
+                m_mainPDFL.addText(DatiResidenza.Indirizzo, false);
+                m_mainPDFL.addText(DatiResidenza.Civico, false);
+                m_mainPDFL.addText(DatiResidenza.Cap, false);
+                m_mainPDFL.addText(Telefono1.Prefisso, false);
+                m_mainPDFL.addText(Telefono1.Numero, false);
+                m_mainPDFL.addText(Telefono2.Prefisso, false);
+                m_mainPDFL.addText(Telefono2.Numero, false);
+                m_mainPDFL.addText(Telefono3.Prefisso, false);
+                m_mainPDFL.addText(Telefono3.Numero, false);
                 m_mainPDFL.addText(Targa, false);
-                m_mainPDFL.addText(m_objDatiDitta.Denominazione, false);
-                m_mainPDFL.addText(m_objDatiDitta.Comune, false);
-                m_mainPDFL.addText(m_objDatiDitta.Provincia, false);
-                m_mainPDFL.addText(m_objDatiDitta.Indirizzo, false);
-                m_mainPDFL.addText(m_objDatiDitta.Civico, false);
-                m_mainPDFL.addText(m_objDatiDitta.Cap, false);
+                m_mainPDFL.addText(DatiDitta.Denominazione, false);
+                m_mainPDFL.addText(DatiDitta.Comune, false);
+                m_mainPDFL.addText(DatiDitta.Provincia, false);
+                m_mainPDFL.addText(DatiDitta.Indirizzo, false);
+                m_mainPDFL.addText(DatiDitta.Civico, false);
+                m_mainPDFL.addText(DatiDitta.Cap, false);
 
                 // Saving has to come before printing because the printer is fed from the temp
                 // file. The page definitions are passed in at this step.
