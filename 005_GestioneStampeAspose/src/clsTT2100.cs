@@ -335,6 +335,9 @@ namespace GestioneStampeAspose
             // Clearing the message first means Errore describes only the last call.
             m_strErrore = "";
             int[] v_PageNumberArtifact;
+            string v_strCognome = null;
+            string v_strComune = null;
+            bool v_blnConcatenati = false;
             try
             { 
                 // Inizializzo la classe di stampa
@@ -377,6 +380,9 @@ namespace GestioneStampeAspose
                     }
                 }
                 // A seconda del tipo del campo imposto Locazione e Valore
+                v_strCognome = m_strCognome.Valore;
+                v_strComune = m_objDatiResidenza.Comune.Valore;
+                v_blnConcatenati = true;
                 m_strCognome.Valore += " " + m_strNome.Valore;
                 // An empty or null Provincia still adds "()", so "Roma" becomes "Roma()".
                 m_objDatiResidenza.Comune.Valore += "(" + m_objDatiResidenza.Provincia.Valore + ")";
@@ -430,6 +436,15 @@ namespace GestioneStampeAspose
             {
                 m_strErrore = ex.Message;
                 return 1;
+            }
+            finally
+            {
+                // Restore the stored values so that a later call starts from the same data
+                if (v_blnConcatenati)
+                {
+                    m_strCognome.Valore = v_strCognome;
+                    m_objDatiResidenza.Comune.Valore = v_strComune;
+                }
             }
         }
 
