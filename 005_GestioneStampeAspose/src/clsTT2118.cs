@@ -656,6 +656,8 @@ namespace GestioneStampeAspose
         {
             // Cleared first, so Errore holds only a failure from this call.
             m_strErrore = "";
+            mainPDFL.CampoCoordinate v_strIndirizzo = null;
+            string v_strValoreIndirizzo = null;
             try
             {
                 m_mainPDFL.initClass(leftOffset, topOffset);
@@ -696,9 +698,11 @@ namespace GestioneStampeAspose
                         }
                     }
                 }
-                mainPDFL.CampoCoordinate v_strIndirizzo = this.m_objDatiResidenza.Indirizzo;
+                v_strIndirizzo = this.m_objDatiResidenza.Indirizzo;
+                v_strValoreIndirizzo = v_strIndirizzo.Valore;
                 // v_strIndirizzo is the same object as m_objDatiResidenza.Indirizzo, so the house
-                // number is appended to the stored value: "Via Roma" and "12" give "Via Roma,12".
+                // number is appended to the stored value for this call and the original value is
+                // restored at the end: "Via Roma" and "12" give "Via Roma,12".
                 // It runs once, before the page loop, so every page shows the same text. An empty
                 // Civico leaves a trailing comma.
                 v_strIndirizzo.Valore = v_strIndirizzo.Valore + "," + this.m_objDatiResidenza.Civico.Valore;
@@ -733,14 +737,17 @@ namespace GestioneStampeAspose
                     m_mainPDFL.addText(m_strCheckCP, false);
                     m_mainPDFL.addText(m_objDatiVeicolo.NumeroComproprietari, false);
                     m_mainPDFL.addText(Targa, false);
-                    // Targa returns the m_strTarga object itself, so these assignments move the
-                    // stored field. The plate is printed once at its form position and then again
-                    // at 1380,210 on the top row. The new position stays on the field after this
-                    // point, for the later pages of this loop and for later calls.
+                    // The plate is printed once at its form position and then again at 1380,210
+                    // on the top row. Targa returns the m_strTarga object itself, so a copy of the
+                    // plate stands in for it on the top row, and the stored field keeps its form
+                    // position for the later pages of this loop and for later calls.
+                    mainPDFL.CampoCoordinate v_objTarga = m_strTarga;
+                    m_strTarga = new mainPDFL.CampoCoordinate { Valore = v_objTarga.Valore, FontType = v_objTarga.FontType, Align = v_objTarga.Align };
                     this.Targa.X = 1380;
                     this.Targa.Y = 210;
                     this.Targa.FontSize = 22;
                     m_mainPDFL.addText(Targa, false);
+                    m_strTarga = v_objTarga;
                     m_mainPDFL.addText(m_objDatiVeicolo.TipoVeicolo, false);
                     m_mainPDFL.addText(m_strCausaleC, false);
                     m_mainPDFL.addText(m_strCausaleD, false);
@@ -770,6 +777,13 @@ namespace GestioneStampeAspose
                 // setCheckCP or in loading the template. No exception reaches the caller.
                 m_strErrore = ex.Message;
                 return 1;
+            }
+            finally
+            {
+                if (v_strIndirizzo != null)
+                {
+                    v_strIndirizzo.Valore = v_strValoreIndirizzo;
+                }
             }
         }
 
