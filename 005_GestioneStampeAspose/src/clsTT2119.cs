@@ -129,13 +129,11 @@ namespace GestioneStampeAspose
             {
                 case TipoCodiceUso.ContoProprio:
                     m_strCheckTipoUso.Valore = "X";
-                    if (m_strCheckTipoUso.X == 0)
-                        m_strCheckTipoUso.X = 930;
+                    m_strCheckTipoUso.X = 930;
                     break;
                 case TipoCodiceUso.ContoTerzi:
                     m_strCheckTipoUso.Valore = "X";
-                    if (m_strCheckTipoUso.X == 0)
-                        m_strCheckTipoUso.X = 1010;
+                    m_strCheckTipoUso.X = 1010;
                     break;
             }
         }
@@ -349,7 +347,7 @@ namespace GestioneStampeAspose
 
 
         /// <summary>
-        /// printDocument prints Comune, Provincia and Indirizzo from this object, and puts the
+        /// printDocument prints Comune, Provincia, Indirizzo and Cap from this object, and puts the
         /// house number in front of Indirizzo.
         /// </summary>
         public mainPDFL.clsDatiResidenza DatiResidenza
@@ -805,11 +803,18 @@ namespace GestioneStampeAspose
                 }
 
 
-                // These edits change the stored values: "12" and "Via Roma" become "12, Via Roma",
-                // and power 55 becomes "Kw 55". A second printDocument call on the same instance
-                // adds the prefixes again, giving ", 12, Via Roma" and "Kw Kw 55".
-                m_objDatiResidenza.Indirizzo.Valore = m_objDatiResidenza.Civico.Valore + ", " + m_objDatiResidenza.Indirizzo.Valore;
-                m_objAziendaAgricola.Indirizzo.Valore = m_objAziendaAgricola.Civico.Valore + ", " + m_objAziendaAgricola.Indirizzo.Valore;
+                // These edits change the values while the pages are filled: "12" and "Via Roma"
+                // print as "12, Via Roma", and power 55 prints as "Kw 55". The stored values are
+                // put back once the pages are filled.
+                string v_strIndirizzoResidenza = m_objDatiResidenza.Indirizzo.Valore;
+                string v_strCivicoResidenza = m_objDatiResidenza.Civico.Valore;
+                string v_strIndirizzoAzienda = m_objAziendaAgricola.Indirizzo.Valore;
+                string v_strCivicoAzienda = m_objAziendaAgricola.Civico.Valore;
+                string v_strPotenza = m_objDatiVeicolo.Potenza.Valore;
+                if (!string.IsNullOrEmpty(v_strCivicoResidenza))
+                    m_objDatiResidenza.Indirizzo.Valore = v_strCivicoResidenza + ", " + v_strIndirizzoResidenza;
+                if (!string.IsNullOrEmpty(v_strCivicoAzienda))
+                    m_objAziendaAgricola.Indirizzo.Valore = v_strCivicoAzienda + ", " + v_strIndirizzoAzienda;
                 // The reflection loop below prints every CampoCoordinate property of clsDatiDitta,
                 // Civico included. Civico is emptied so the house number, now part of Indirizzo,
                 // is not printed a second time.
@@ -831,6 +836,7 @@ namespace GestioneStampeAspose
                     m_mainPDFL.addText(m_objDatiResidenza.Comune, false);
                     m_mainPDFL.addText(m_objDatiResidenza.Provincia, false);
                     m_mainPDFL.addText(m_objDatiResidenza.Indirizzo, false);
+                    m_mainPDFL.addText(m_objDatiResidenza.Cap, false);
                     m_mainPDFL.addText(m_strUfficioOperativo, false);
                     // CausaleA and CausaleB go through their getters so the second characters are
                     // moved into m_strCausaleA2 and m_strCausaelB2 before those are added below.
@@ -879,6 +885,12 @@ namespace GestioneStampeAspose
                     m_mainPDFL.addText(m_objDatiNoleggio.EnteConcedente, false);
                     m_mainPDFL.addText(m_objDatiNoleggio.DataRilascio, false);
                 }
+
+                m_objDatiResidenza.Indirizzo.Valore = v_strIndirizzoResidenza;
+                m_objDatiResidenza.Civico.Valore = v_strCivicoResidenza;
+                m_objAziendaAgricola.Indirizzo.Valore = v_strIndirizzoAzienda;
+                m_objAziendaAgricola.Civico.Valore = v_strCivicoAzienda;
+                m_objDatiVeicolo.Potenza.Valore = v_strPotenza;
 
                 m_mainPDFL.saveDoc(m_strPathTemp, v_lstPageDefinition);
                 m_mainPDFL.printDirectly(m_strNomeStampante, m_blnAnteprima, m_strPathTemp, 0, 0);
