@@ -120,8 +120,7 @@ namespace GestioneStampeAspose
 
         /// <summary>
         /// Places an X at 560 for Proprietario or 920 for LegaleRappresentante, on row 1050. X is
-        /// stored only on the first read, so changing QualificaProprietario later keeps the mark in
-        /// the first column chosen.
+        /// set on every read, so the mark follows the current QualificaProprietario.
         /// </summary>
         private mainPDFL.CampoCoordinate CheckProprietario
         {
@@ -139,7 +138,7 @@ namespace GestioneStampeAspose
                     posizione = 920;
                     m_strCheckQualifica.Valore = "X";
                 }
-                if (m_strCheckQualifica.X == 0)
+                if (posizione != 0)
                     m_strCheckQualifica.X = posizione;
                 if (m_strCheckQualifica.Y == 0)
                     m_strCheckQualifica.Y = 1050;
@@ -304,6 +303,8 @@ namespace GestioneStampeAspose
         {
             m_strErrore = "";
             int oReturn = 0;
+            string[] strDitta = null;
+            string[] strResidenza = null;
             try
             {
                 //Variabile modifica offset a zero di absoluteX e absoluteY
@@ -332,20 +333,24 @@ namespace GestioneStampeAspose
 
                 //Dati Ditta
                 //Indirizzo
+                strDitta = new string[] { this.m_objDatiDitta.Indirizzo.Valore, this.m_objDatiDitta.Civico.Valore,
+                    this.m_objDatiDitta.Cap.Valore, this.m_objDatiDitta.Comune.Valore, this.m_objDatiDitta.Provincia.Valore };
                 this.m_objDatiDitta.Indirizzo.Valore = this.m_objDatiDitta.Civico.Valore + ", " +
                     this.m_objDatiDitta.Indirizzo.Valore;
                 // Civico is emptied once merged, so the property loop below does not print it
                 // again on its own. For example, "12" and "Via Roma" become "12, Via Roma".
                 this.m_objDatiDitta.Civico.Valore = "";
                 // The Cap field becomes, for example, "00100 - Roma(RM)", and Comune and Provincia
-                // are emptied for the same reason. These merges rewrite the caller's objects, so a
-                // second call on the same data merges again.
+                // are emptied for the same reason. These merges rewrite the caller's objects until
+                // the call ends, when the original values are put back.
                 this.m_objDatiDitta.Cap.Valore = this.m_objDatiDitta.Cap.Valore + " - " +
                     this.m_objDatiDitta.Comune.Valore + "(" + this.m_objDatiDitta.Provincia.Valore + ")";
                 this.m_objDatiDitta.Comune.Valore = "";
                 this.m_objDatiDitta.Provincia.Valore = "";
 
                 //Indirizzo
+                strResidenza = new string[] { this.m_objDatiResidenza.Indirizzo.Valore, this.m_objDatiResidenza.Civico.Valore,
+                    this.m_objDatiResidenza.Comune.Valore, this.m_objDatiResidenza.Provincia.Valore };
                 this.m_objDatiResidenza.Indirizzo.Valore = this.m_objDatiResidenza.Civico.Valore + ", " +
                     this.m_objDatiResidenza.Indirizzo.Valore + " - "
                      + this.m_objDatiResidenza.Comune.Valore + "(" +
@@ -357,26 +362,25 @@ namespace GestioneStampeAspose
                 this.m_objDatiResidenza.Provincia.Valore = "";
 
                 //Dati Proprietario
-                m_mainPDFL.addText(this.m_strNome, false);
-                // These fields are read directly rather than through their properties, so their
-                // default positions apply only if the getter ran earlier. Birth Luogo, Provincia
-                // and Stato have no defaults in this class.
-                m_mainPDFL.addText(this.m_strCognome, false);
-                m_mainPDFL.addText(this.m_objDatiNascita.DataNascita, false);
-                m_mainPDFL.addText(this.m_objDatiNascita.Cittadinanza, false);
+                m_mainPDFL.addText(this.Nome, false);
+                // Fields with defaults are read through their properties, so their default
+                // positions apply. Birth Luogo, Provincia and Stato have no defaults in this class.
+                m_mainPDFL.addText(this.Cognome, false);
+                m_mainPDFL.addText(this.DatiNascita.DataNascita, false);
+                m_mainPDFL.addText(this.DatiNascita.Cittadinanza, false);
                 m_mainPDFL.addText(this.m_objDatiNascita.Luogo, false);
                 m_mainPDFL.addText(this.m_objDatiNascita.Provincia, false);
                 m_mainPDFL.addText(this.m_objDatiNascita.Stato, false);
 
                 m_mainPDFL.addText(this.m_objDatiResidenza.Comune, false);
                 m_mainPDFL.addText(this.m_objDatiResidenza.Provincia, false);
-                m_mainPDFL.addText(this.m_objDatiResidenza.Indirizzo, false);
-                m_mainPDFL.addText(this.m_strUfficioOperativo, false);
+                m_mainPDFL.addText(this.DatiResidenza.Indirizzo, false);
+                m_mainPDFL.addText(this.UfficioOperativo, false);
                 // Read through the property, which refreshes the X text for the current qualifica.
                 m_mainPDFL.addText(this.CheckProprietario, false);
-                m_mainPDFL.addText(this.m_objAgenzia.Denominazione, false);
-                m_mainPDFL.addText(this.m_strFormalita, false);
-                m_mainPDFL.addText(this.m_strLuogoData, false);
+                m_mainPDFL.addText(this.DatiAgenzia.Denominazione, false);
+                m_mainPDFL.addText(this.Formalita, false);
+                m_mainPDFL.addText(this.LuogoData, false);
 
                 //Dati Ditta
                 foreach (PropertyInfo item in this.m_objDatiDitta.GetType().GetProperties())
@@ -408,6 +412,24 @@ namespace GestioneStampeAspose
             {
                 m_strErrore = ex.Message;
                 oReturn = 1;
+            }
+            finally
+            {
+                if (strDitta != null)
+                {
+                    this.m_objDatiDitta.Indirizzo.Valore = strDitta[0];
+                    this.m_objDatiDitta.Civico.Valore = strDitta[1];
+                    this.m_objDatiDitta.Cap.Valore = strDitta[2];
+                    this.m_objDatiDitta.Comune.Valore = strDitta[3];
+                    this.m_objDatiDitta.Provincia.Valore = strDitta[4];
+                }
+                if (strResidenza != null)
+                {
+                    this.m_objDatiResidenza.Indirizzo.Valore = strResidenza[0];
+                    this.m_objDatiResidenza.Civico.Valore = strResidenza[1];
+                    this.m_objDatiResidenza.Comune.Valore = strResidenza[2];
+                    this.m_objDatiResidenza.Provincia.Valore = strResidenza[3];
+                }
             }
             return oReturn;
         }
