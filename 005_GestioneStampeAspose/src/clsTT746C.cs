@@ -287,9 +287,9 @@ namespace GestioneStampeAspose
                     case TipoRichiesta.DuplicatoSmarrimento: m_strcheckRichiesta.X = 1350; m_strcheckRichiesta.Y = 1260; m_strcheckRichiesta2.X = 1840; m_strcheckRichiesta2.Y = 1400; m_strcheckRichiesta2.Valore = "X"; break;
                     case TipoRichiesta.DuplicatoDistruzione: m_strcheckRichiesta.X = 1350; m_strcheckRichiesta.Y = 1260; m_strcheckRichiesta2.X = 1840; m_strcheckRichiesta2.Y = 1460; m_strcheckRichiesta2.Valore = "X"; break;
                     case TipoRichiesta.DuplicatoDeterioramento: m_strcheckRichiesta.X = 1350; m_strcheckRichiesta.Y = 1260; m_strcheckRichiesta2.X = 1840; m_strcheckRichiesta2.Y = 1520; m_strcheckRichiesta2.Valore = "X"; break;
-                    case TipoRichiesta.Conversione: m_strcheckRichiesta.X = 1350; m_strcheckRichiesta.Y = 1640; m_strcheckRichiesta2.Valore = "X"; break;
-                    case TipoRichiesta.Sostituzione: m_strcheckRichiesta.X = 1350; m_strcheckRichiesta.Y = 1790; m_strcheckRichiesta2.Valore = "X"; break;
-                    case TipoRichiesta.Rinnovo: m_strcheckRichiesta.X = 1350; m_strcheckRichiesta.Y = 1940; m_strcheckRichiesta2.Valore = "X"; break;
+                    case TipoRichiesta.Conversione: m_strcheckRichiesta.X = 1350; m_strcheckRichiesta.Y = 1640; m_strcheckRichiesta2.Valore = ""; break;
+                    case TipoRichiesta.Sostituzione: m_strcheckRichiesta.X = 1350; m_strcheckRichiesta.Y = 1790; m_strcheckRichiesta2.Valore = ""; break;
+                    case TipoRichiesta.Rinnovo: m_strcheckRichiesta.X = 1350; m_strcheckRichiesta.Y = 1940; m_strcheckRichiesta2.Valore = ""; break;
                 }
                 // Any non-zero value marks the main box, even one no case matches. In that case
                 // the box keeps its earlier coordinates.
@@ -410,6 +410,7 @@ namespace GestioneStampeAspose
             long leftOffset = 0, long topOffset = 0)
         {
             int[] l = { };
+            string strIndirizzo = null;
             m_strErrore = "";
             
             try
@@ -455,7 +456,10 @@ namespace GestioneStampeAspose
                 // With both parts present, the address becomes "civico, indirizzo", for example
                 // "12, Via Roma". A null Valore throws here, and that ends up as return value 1.
                 if (m_objDatiResidenza.Indirizzo.Valore.Length > 0 && m_objDatiResidenza.Civico.Valore.Length > 0)
+                {
+                    strIndirizzo = m_objDatiResidenza.Indirizzo.Valore;
                     m_objDatiResidenza.Indirizzo.Valore = m_objDatiResidenza.Civico.Valore + ", " + m_objDatiResidenza.Indirizzo.Valore;
+                }
 
                 // Every selected page receives the same fields at the same coordinates.
                 foreach (int pn in l)
@@ -487,6 +491,8 @@ namespace GestioneStampeAspose
                     m_mainPDFL.addText(m_strUfficioOperativo,false);
                 } 
 
+                if (strIndirizzo != null) m_objDatiResidenza.Indirizzo.Valore = strIndirizzo;
+
                 // Page 1 of the model has its own layout for the K, ADR and CQC boxes and for the
                 // surname and name. It does not include the request type.
                 if (m_blnModello)
@@ -513,6 +519,11 @@ namespace GestioneStampeAspose
                         case TipoCQC.TrasportoPersone: m_strcheckCQC2.X = 1120; m_strcheckCQC2.Y = 1430; break;
                         case TipoCQC.TrasportoMerci: m_strcheckCQC2.X = 1720; m_strcheckCQC2.Y = 1430; break;
                     }
+                    // Surname and name are placed through copies, so the stored fields keep
+                    // their positions for pages 4-6 of a later call.
+                    mainPDFL.CampoCoordinate v_objCognome = m_strCognome, v_objNome = m_strNome;
+                    m_strCognome = new mainPDFL.CampoCoordinate { Valore = v_objCognome.Valore, FontType = v_objCognome.FontType, Align = v_objCognome.Align, FontSize = v_objCognome.FontSize };
+                    m_strNome = new mainPDFL.CampoCoordinate { Valore = v_objNome.Valore, FontType = v_objNome.FontType, Align = v_objNome.Align, FontSize = v_objNome.FontSize };
                     m_strCognome.X = 600; m_strCognome.Y = 1650;
                     m_strNome.X = 600; m_strNome.Y = 1810;
 
@@ -525,6 +536,8 @@ namespace GestioneStampeAspose
                     m_mainPDFL.addText(m_strCognome,false);
                     m_mainPDFL.addText(m_strNome,false);
 
+                    m_strCognome = v_objCognome; m_strNome = v_objNome;
+                    ReorderCheck();
                 }
 
                 // The page definitions are also passed to saveDoc, and printDirectly then prints
@@ -540,6 +553,7 @@ namespace GestioneStampeAspose
                 // The caller gets 1 and reads the message through Errore, which is cleared at the
                 // start of every call.
                 m_strErrore = ex.Message;
+                if (strIndirizzo != null) m_objDatiResidenza.Indirizzo.Valore = strIndirizzo;
                 return 1;
             }
         }
