@@ -420,12 +420,13 @@ public class clsDUIstanzaUnica : intDefMethod
 				
 			}
 			
-			// Page numbers are taken in list order. Extract pulls those numbers out of filled into
-			// the document that is converted.
+			// With several entries filled already holds the pages in list order, so positions 1..n
+			// are taken; with a single entry its page number is taken. Extract pulls those pages
+			// out of filled into the document that is converted.
 			var lstMappaturaPagine = new List<int>();
 			//Estraggo le pagine stampate nel documento principale
 			foreach ( var pgOption in v_lstPageDefinition )
-				lstMappaturaPagine.Add(pgOption.NumeroPagina);
+				lstMappaturaPagine.Add(v_lstPageDefinition.Count != 1 ? lstMappaturaPagine.Count + 1 : pgOption.NumeroPagina);
 			
 			//modifica per convertire in pdf/a
 			var nDocPrinc = new MemoryStream();
