@@ -517,14 +517,15 @@ namespace GestStampaAspose
                 // selects the page just appended.
                 this.setPage(myDoc.Pages.Count);
 
-                // This only runs once myDoc has more than two pages. When addPage leaves exactly
-                // two pages, the blank page appended above stays as it is.
-                if ((myNewDocPages != null) && myDoc.Pages.Count > 2)
+                // With myNewDocPages, the blank page appended above is replaced by the pages of
+                // myNewDocPages, and the last page is selected again.
+                if ((myNewDocPages != null) && myDoc.Pages.Count > 1)
                 {
                     // myDoc può avere 1 pagina o 2 pagine quindi è meglio eliminare la pagina iniziale e 
                     // poi aggiungere le nuove pagine dal documento myNewDocPages
-                    myDoc.Pages.Delete(myDoc.Pages.Count - 1);                    
-                    myDoc.Pages.Insert(myDoc.Pages.Count - 1, myNewDocPages.Pages);
+                    myDoc.Pages.Delete(myDoc.Pages.Count);                    
+                    myDoc.Pages.Insert(myDoc.Pages.Count + 1, myNewDocPages.Pages);
+                    this.setPage(myDoc.Pages.Count);
                 }
 
                 return 0;
@@ -587,8 +588,8 @@ namespace GestStampaAspose
                 }
                 else
                 {
-                    myPdfPage = myDoc.Pages[v_numPage - 1];
-                    if (myDocWithModel != null) myPdfPageWithModel = myDocWithModel.Pages[v_numPage - 1];
+                    myPdfPage = myDoc.Pages[v_numPage];
+                    if (myDocWithModel != null) myPdfPageWithModel = myDocWithModel.Pages[v_numPage];
                 }
 
                 return myPdfPage;
@@ -633,6 +634,8 @@ namespace GestStampaAspose
                                                        X + rectWidth,
                                                        Y,
                                                        X + rectWidth,
+                                                       Y + rectHeight,
+                                                       X,
                                                        Y + rectHeight };
 
                 // The shape goes on the page selected in myDoc, found by its number.
@@ -772,12 +775,13 @@ namespace GestStampaAspose
                     while ((((textLength - startPos) / LineLength) >= 1))
                     {
                         int stopPos = s.Substring(startPos, LineLength).LastIndexOf(" ");
+                        int skip = 1;
 
-                        if (stopPos < 0) stopPos = LineLength;
+                        if (stopPos < 0) { stopPos = LineLength; skip = 0; }
 
                         edittxt = edittxt + s.Substring(startPos, stopPos) + "[br]";
 
-                        startPos = startPos + stopPos + 1;
+                        startPos = startPos + stopPos + skip;
                     }
                     if (startPos < textLength)
                     {
@@ -828,6 +832,7 @@ namespace GestStampaAspose
 
                     if (Stampa) myPdfDocument = myDoc;
                 }
+                else myPdfDocument = myDoc;
 
                 // A missing parent folder is created, so the path may point into a folder that
                 // does not exist yet.
@@ -843,7 +848,7 @@ namespace GestStampaAspose
 
                 m_SavedPath = v_strPathFilePdf;
 
-                myDoc.Save(v_strPathFilePdf);
+                myPdfDocument.Save(v_strPathFilePdf);
 
                 return 0;
             }
