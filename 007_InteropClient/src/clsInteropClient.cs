@@ -124,9 +124,10 @@ namespace InteropClient
                 Process[] p = Process.GetProcessesByName("PraticoFoto");
                 if (p.Count() > 0)
                 {
-                    // Only the first running instance is asked to close its main window; the call
-                    // does not wait for it to exit.
+                    // Only the first running instance is asked to close its main window, and the
+                    // call waits for it to exit.
                     p[0].CloseMainWindow();
+                    p[0].WaitForExit();
                 }
                 // The first '#'-separated field of the argument tells the photo application
                 // whether the caller is waiting, for example "true#" followed by the caller's
