@@ -768,9 +768,10 @@ namespace PhotoManager
                         //prima gestione
                         CleanUp(tempFileName, fixedTempName, fixedTempIdx);
                         #endregion
-                        // Only the path is set here; the cropped bitmap is handed to subscribers
-                        // and is not written to this path in this method.
+                        // The cropped bitmap is written to this path and also handed to
+                        // subscribers.
                         tempFileName += fixedTempName + fixedTempIdx.ToString() + ".jpg";
+                        imgToCrop.Save(tempFileName, System.Drawing.Imaging.ImageFormat.Jpeg);
 
                         // The flag picks the event: true raises BitmapFirmaCropped, false raises
                         // BitmapCropped.
