@@ -217,6 +217,7 @@ namespace PhotoManager
                 imgFoto.Height = 250;
                 imgFotoResized.Height = 125;
                     createFotoCanvas();
+                this.UpdateLayout();
                 if (m_strPathGestionaleFotoCqc.Length > 0)
                 {
                     if (chkSalvaFoto.IsChecked == true)
@@ -354,6 +355,8 @@ namespace PhotoManager
         {
             this.UcImageCropper.resetImage();
             resetStroke();
+            cSxRotation = (int)(_intRotationValue % 4);
+            cDxRotation = 0;
 
             switch (_intRotationValue)
             {
