@@ -7,6 +7,7 @@ using System.ServiceModel.Dispatcher;
 using SYSATRO.ServizioSYSATRO;
 using System.IO;
 using System.Xml.Serialization;
+using System.Text.RegularExpressions;
 
 namespace SYSATRO
 {
@@ -426,7 +427,7 @@ namespace SYSATRO
                 reader.Close();
 
                 //Pulizia caratteri di escape
-                strXMLDocument = strXMLDocument.Replace("&", "&amp;");
+                strXMLDocument = Regex.Replace(strXMLDocument, "&(?!(?:amp|lt|gt|quot|apos|#[0-9]+|#x[0-9A-Fa-f]+);)", "&amp;");
                 strXMLDocument = strXMLDocument.Replace("à", "a'");
                 strXMLDocument = strXMLDocument.Replace("è", "e'");
                 strXMLDocument = strXMLDocument.Replace("ì", "i'");
