@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml.Serialization;
+using System.Text.RegularExpressions;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
@@ -257,15 +258,15 @@ namespace SYSATRO
                 string objResourceSerialize = objFile.ReadToEnd();
                 objFile.Close();
 
-                objResourceSerialize = objResourceSerialize.Replace("&", "&amp;");
+                objResourceSerialize = Regex.Replace(objResourceSerialize, "&(?!(?:amp|lt|gt|quot|apos|#[0-9]+|#x[0-9A-Fa-f]+);)", "&amp;");
                 objResourceSerialize = objResourceSerialize.Replace("à", "a'");
-                objResourceSerialize = objResourceSerialize.Replace("è", "e';");
+                objResourceSerialize = objResourceSerialize.Replace("è", "e'");
                 objResourceSerialize = objResourceSerialize.Replace("ì", "i'");
                 objResourceSerialize = objResourceSerialize.Replace("ò", "o'");
                 objResourceSerialize = objResourceSerialize.Replace("ù", "u'");
 
                 objResourceSerialize = objResourceSerialize.Replace("À", "A'");
-                objResourceSerialize = objResourceSerialize.Replace("È", "E';");
+                objResourceSerialize = objResourceSerialize.Replace("È", "E'");
                 objResourceSerialize = objResourceSerialize.Replace("Ì", "I'");
                 objResourceSerialize = objResourceSerialize.Replace("Ò", "O'");
                 objResourceSerialize = objResourceSerialize.Replace("Ù", "U'");
@@ -1114,15 +1115,15 @@ namespace SYSATRO
 
                 objFile.Close();
 
-                objResourceSerialize = objResourceSerialize.Replace("&", "&amp;");
+                objResourceSerialize = Regex.Replace(objResourceSerialize, "&(?!(?:amp|lt|gt|quot|apos|#[0-9]+|#x[0-9A-Fa-f]+);)", "&amp;");
                 objResourceSerialize = objResourceSerialize.Replace("à", "a'");
-                objResourceSerialize = objResourceSerialize.Replace("è", "e';");
+                objResourceSerialize = objResourceSerialize.Replace("è", "e'");
                 objResourceSerialize = objResourceSerialize.Replace("ì", "i'");
                 objResourceSerialize = objResourceSerialize.Replace("ò", "o'");
                 objResourceSerialize = objResourceSerialize.Replace("ù", "u'");
 
                 objResourceSerialize = objResourceSerialize.Replace("À", "A'");
-                objResourceSerialize = objResourceSerialize.Replace("È", "E';");
+                objResourceSerialize = objResourceSerialize.Replace("È", "E'");
                 objResourceSerialize = objResourceSerialize.Replace("Ì", "I'");
                 objResourceSerialize = objResourceSerialize.Replace("Ò", "O'");
                 objResourceSerialize = objResourceSerialize.Replace("Ù", "U'");
@@ -1244,15 +1245,15 @@ namespace SYSATRO
 
                 objFile.Close();
 
-                objResourceSerialize = objResourceSerialize.Replace("&", "&amp;");
+                objResourceSerialize = Regex.Replace(objResourceSerialize, "&(?!(?:amp|lt|gt|quot|apos|#[0-9]+|#x[0-9A-Fa-f]+);)", "&amp;");
                 objResourceSerialize = objResourceSerialize.Replace("à", "a'");
-                objResourceSerialize = objResourceSerialize.Replace("è", "e';");
+                objResourceSerialize = objResourceSerialize.Replace("è", "e'");
                 objResourceSerialize = objResourceSerialize.Replace("ì", "i'");
                 objResourceSerialize = objResourceSerialize.Replace("ò", "o'");
                 objResourceSerialize = objResourceSerialize.Replace("ù", "u'");
 
                 objResourceSerialize = objResourceSerialize.Replace("À", "A'");
-                objResourceSerialize = objResourceSerialize.Replace("È", "E';");
+                objResourceSerialize = objResourceSerialize.Replace("È", "E'");
                 objResourceSerialize = objResourceSerialize.Replace("Ì", "I'");
                 objResourceSerialize = objResourceSerialize.Replace("Ò", "O'");
                 objResourceSerialize = objResourceSerialize.Replace("Ù", "U'");
