@@ -799,8 +799,8 @@ namespace GestioneStampeAspose
             }
         }
         /// <summary>
-        /// Per aggiungere una pagina al documento. Se il documento è caricato verrà sempre inserita prima 
-        /// della penultima
+        /// Per aggiungere una pagina al documento. Se è passato un documento modello, le sue pagine
+        /// prendono il posto della pagina aggiunta
         /// </summary>
         public int addPage(double v_width = 595.27, double v_height = 841.89, Aspose.Pdf.Document myNewDocPages = null)
         {
@@ -808,9 +808,8 @@ namespace GestioneStampeAspose
             try
             {
                 // Appends a page of the given size (A4 by default) and makes it current. When a
-                // template document is passed and there are more than two pages, the page before
-                // the new one is deleted, and the template's pages are inserted just before the
-                // last two pages.
+                // template document is passed, the new page is replaced by the template's pages,
+                // and the last page is made current again.
                 Aspose.Pdf.Rectangle poly = new Rectangle(0, 0, v_width, v_height);
                 myPdfPage = myDoc.Pages.Insert(myDoc.Pages.Count + 1);
                 myPdfPage.Rect = poly;
@@ -819,10 +818,11 @@ namespace GestioneStampeAspose
                 if (myDocWithModel != null) myPdfPageWithModel = myDocWithModel.Pages.Add(myPdfPage);
                 // Aspose pages are 1-based, so Pages.Count selects the page just inserted.
                 setPage(myDoc.Pages.Count);
-                if ((myNewDocPages != null) && myDoc.Pages.Count > 2)
+                if ((myNewDocPages != null) && myDoc.Pages.Count > 1)
                 {
-                    myDoc.Pages.Delete(myDoc.Pages.Count-1);
-                    myDoc.Pages.Insert(myDoc.Pages.Count-1, myNewDocPages.Pages);
+                    myDoc.Pages.Delete(myDoc.Pages.Count);
+                    myDoc.Pages.Insert(myDoc.Pages.Count+1, myNewDocPages.Pages);
+                    setPage(myDoc.Pages.Count);
                 }
                 return 0;
             }
@@ -859,8 +859,8 @@ namespace GestioneStampeAspose
             m_strErrore = "";
             try
             {
-                // Unlike setPage, this subtracts one from a positive number and returns the
-                // selected page. On error it returns the previously selected page and puts the
+                // Like setPage, this passes a positive number straight to Pages[], and it returns
+                // the selected page. On error it returns the previously selected page and puts the
                 // message in Errore, so the return value alone does not show a failure.
                 if (v_numPage <= 0)
                 {
@@ -870,8 +870,8 @@ namespace GestioneStampeAspose
                 }
                 else
                 {
-                    myPdfPage = myDoc.Pages[v_numPage-1];
-                    if (myDocWithModel != null) myPdfPageWithModel = myDocWithModel.Pages[v_numPage-1];
+                    myPdfPage = myDoc.Pages[v_numPage];
+                    if (myDocWithModel != null) myPdfPageWithModel = myDocWithModel.Pages[v_numPage];
                 }
                 return myPdfPage;
             }
@@ -897,7 +897,7 @@ namespace GestioneStampeAspose
                 float marginTop = 827.72f - (v_intMarginTop - 30) * 72f / 254;
                 System.Drawing.Rectangle Rect = new System.Drawing.Rectangle(0, 0, 0, 0);
                 LineInfo Line = new LineInfo();
-                Line.VerticeCoordinate = new float[] { marginLeft, marginTop, marginLeft + width, marginTop, marginLeft + width, marginTop + height};
+                Line.VerticeCoordinate = new float[] { marginLeft, marginTop, marginLeft + width, marginTop, marginLeft + width, marginTop + height, marginLeft, marginTop + height};
                 // Draws on myDoc through an editor bound to it, on the page currently selected by
                 // myPdfPage.
                 editor.CreatePolygon(Line,myPdfPage.Number, Rect, string.Empty );
@@ -1069,13 +1069,14 @@ namespace GestioneStampeAspose
                         newdoc = myDoc;
                     }
                 }
+                else newdoc = myDoc;
                 if (!System.IO.Directory.Exists(System.IO.Directory.GetParent(v_strPathFilePdf).FullName))
                 {
                     System.IO.Directory.CreateDirectory(System.IO.Directory.GetParent(v_strPathFilePdf).FullName);
                 }
                 if (v_strPathFilePdf.Length == 0) throw new Exception("Percorso file PDF non valido");
                 m_SavedPath = v_strPathFilePdf;
-                myDoc.Save(v_strPathFilePdf,SaveFormat.Pdf);
+                newdoc.Save(v_strPathFilePdf,SaveFormat.Pdf);
                 return 0;
             }
             catch (Exception tmpEx)
