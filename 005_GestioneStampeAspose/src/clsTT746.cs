@@ -165,6 +165,9 @@ namespace GestioneStampeAspose
         {
             m_strErrore = "";
             int oReturn = 0;
+            string v_strNome = null;
+            string v_strCategoria = null;
+            bool v_blnConcatenati = false;
             try
             {
                 //Variabile modifica offset a zero di absoluteX e absoluteY
@@ -203,11 +206,14 @@ namespace GestioneStampeAspose
                     }
                 }
                 //pagina 1 e 2
+                v_strNome = this.m_strNome.Valore;
+                v_strCategoria = m_objDatiPatente.Categoria.Valore;
+                v_blnConcatenati = true;
                 this.m_strNome.Valore += ' ' + this.m_strCognome.Valore;
                 // Both joins run once, before the page loop, so every page shows the same text.
                 // Nome "A" with Cognome "B" gives "A B". Categoria "B" with NumeroPatente "X1"
-                // gives "B NUMERO PATENTE X1". They rewrite the caller's values, so a second call
-                // appends again.
+                // gives "B NUMERO PATENTE X1". The caller's values are put back at the end, so a
+                // second call starts from the same data.
                 m_objDatiPatente.Categoria.Valore += " NUMERO PATENTE " + m_objDatiPatente.NumeroPatente.Valore;
                 // Each listed page gets the same fields at the same coordinates.
                 foreach (int numeroPagina in arrayPagineDocumento)
@@ -246,6 +252,14 @@ namespace GestioneStampeAspose
             {
                 m_strErrore = ex.Message;
                 oReturn = 1;
+            }
+            finally
+            {
+                if (v_blnConcatenati)
+                {
+                    this.m_strNome.Valore = v_strNome;
+                    m_objDatiPatente.Categoria.Valore = v_strCategoria;
+                }
             }
             return oReturn;
         }
