@@ -66,6 +66,9 @@ namespace Enterprise.Tests.Stampe005
             Assert.Equal(0, tt.printDocument("", true));
             Assert.Equal("", tt.Errore);
             Contiene(Testo(dir), "Evaluation Only.", "ROSSI MARIO", "ROMA(RM)", "VIA APPIA", "UMC LAZIO", "COLLAUDO", "01/02/2024", "ZFA123", "AB123CD");
+            // A second print on the same instance (preview, then print) joins the same values.
+            Assert.Equal(0, tt.printDocument("", true));
+            Contiene(Testo(dir), "ROSSI MARIO\n", "ROMA(RM)\n");
         }
 
         [Fact]
@@ -116,9 +119,9 @@ namespace Enterprise.Tests.Stampe005
             var tt = new clsTT2119(dir);
             tt.Nome.Valore = "LUCA"; tt.DatiResidenza.Indirizzo.Valore = "VIA PO"; tt.DatiResidenza.Civico.Valore = "7";
             tt.DatiVeicolo.Potenza.Valore = "55"; tt.CausaleA.Valore = "QZ"; tt.Targa.Valore = "AGR001";
-            tt.DatiAziendaAgricola.Denominazione.Valore = "AZIENDA SOLE";
+            tt.DatiAziendaAgricola.Denominazione.Valore = "AZIENDA SOLE"; tt.DatiResidenza.Cap.Valore = "35100";
             Assert.Equal(0, tt.printDocument("", true));
-            Contiene(Testo(dir), "LUCA", "7, VIA PO", "Kw 55", "AGR001", "AZIENDA SOLE", "Q", "Z");
+            Contiene(Testo(dir), "LUCA", "7, VIA PO", "Kw 55", "AGR001", "AZIENDA SOLE", "Q", "Z", "35100");
         }
 
         [Fact]
