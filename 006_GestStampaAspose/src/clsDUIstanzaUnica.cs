@@ -437,7 +437,7 @@ public class clsDUIstanzaUnica : intDefMethod
 			// open PDFs.
 			if ( ! m_mainPDFL.createPDF_A(nDocPrinc, ref path) )
 			{
-				//C39: se non riesco a convertire devo mandare messaggio
+				//se non riesco a convertire devo mandare messaggio
 				m_strErrore = "Errore creazione file: " + "\n" + "Provare a  chiudere tutti i PDF in visualizzazione";
 				return 1;
 				
