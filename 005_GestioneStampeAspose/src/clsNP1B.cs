@@ -678,15 +678,17 @@ namespace GestioneStampeAspose
         /// Builds one page, saves it to the temp file and sends it to the printer, with a preview
         /// when m_blnAnteprima is true. It returns 0 on success and 1 on any exception, with the
         /// message in Errore. leftOffset and topOffset go to both initClass and printDirectly.
-        /// Several fields (Cognome, Nome, Qualifica.Y, LuogoDataAutentica, the wrapped texts) are
-        /// changed in place while printing, so a second call on the same instance does not give the
-        /// same page.
+        /// Several fields (Cognome, Nome, LuogoDataAutentica, the wrapped texts) are changed while
+        /// printing and put back at the end, so a second call on the same instance gives the same
+        /// page.
         /// </summary>
         public int printDocument(string m_strNomeStampante = "", bool m_blnAnteprima = true, List<mainPDFL.OpzioniPagina> v_lstPageDefinition = null, long leftOffset = 0, long topOffset = 0)
         {
             // Errore is cleared first so it reflects only this call.
             m_strErrore = "";
             int m_intReturn;
+            mainPDFL.CampoCoordinate[] v_arrCampi = null;
+            string[] v_arrValori = null;
             try
             {
                 m_mainPDFL.initClass(leftOffset, topOffset);
@@ -697,6 +699,13 @@ namespace GestioneStampeAspose
                 // before saving, so the next print starts without it unless requested again.
                 if (Particolare_agenzia)
                     m_mainPDFL.ParticolareAgenzia_ = true;
+
+                // The values wrapped or joined below are kept here and put back at the end.
+                v_arrCampi = new mainPDFL.CampoCoordinate[] { m_strTimbro, m_objDichiarazioneVendita.TestoVendita, m_objDocumentazione.AltriDati,
+                    m_objDichiarazioneVendita.AutenticaFirma.Cognome, m_objDichiarazioneVendita.AutenticaFirma.Nome,
+                    m_objDichiarazioneVendita.AutenticaFirma.Venditore, m_objDichiarazioneVendita.AutenticaFirma.Qualifica,
+                    m_objDichiarazioneVendita.AutenticaFirma.LuogoDataAutentica, m_objDichiarazioneVendita.AutenticaFirma.DocumentoVenditore.EnteRilascio };
+                v_arrValori = v_arrCampi.Select(v_objCampo => v_objCampo.Valore).ToArray();
 
                 foreach (int m_intPage in m_lstPage)
                 {
@@ -766,8 +775,7 @@ namespace GestioneStampeAspose
                         }
                     // This merges the notary's first name into the surname field so both print at
                     // Cognome's position. Nome is then emptied, so the reflection loop below
-                    // prints nothing of its own for it. The field is changed in place, so each
-                    // extra call to printDocument appends another " " plus the now empty Nome.
+                    // prints nothing of its own for it.
                     m_objDichiarazioneVendita.AutenticaFirma.Cognome.Valore += " " + m_objDichiarazioneVendita.AutenticaFirma.Nome.Valore;
                     m_objDichiarazioneVendita.AutenticaFirma.Nome.Valore = "";
                     // Each AutenticaFirma field is printed once through this loop. Venditore,
@@ -820,9 +828,7 @@ namespace GestioneStampeAspose
                             {
                                 // This puts a line break after the last space, so "Luogo
                                 // gg/mm/aaaa" becomes "Luogo [br]gg/mm/aaaa" and the date prints
-                                // on its own line. A last space at index 0 or 1 adds no break. The
-                                // value is changed in place, so printing again inserts a second
-                                // "[br]".
+                                // on its own line. A last space at index 0 or 1 adds no break.
                                 if (m_objDichiarazioneVendita.AutenticaFirma.LuogoDataAutentica.Valore.Length > 0 
                                     && m_objDichiarazioneVendita.AutenticaFirma.LuogoDataAutentica.Valore.LastIndexOf(" ") > 1)
                                     m_objDichiarazioneVendita.AutenticaFirma.LuogoDataAutentica.Valore = m_objDichiarazioneVendita.AutenticaFirma.LuogoDataAutentica.Valore.Insert(m_objDichiarazioneVendita.AutenticaFirma.LuogoDataAutentica.Valore.LastIndexOf(" ") + 1, "[br]");
@@ -908,6 +914,11 @@ namespace GestioneStampeAspose
                 // the return value and read Errore.
                 m_strErrore = ex.Message;
                 m_intReturn = 1;
+            }
+            finally
+            {
+                if (v_arrCampi != null)
+                    for (int i = 0; i < v_arrCampi.Length; i++) v_arrCampi[i].Valore = v_arrValori[i];
             }
             return m_intReturn;
         }
