@@ -491,8 +491,6 @@ namespace GestioneStampeAspose
                     m_mainPDFL.addText(m_strUfficioOperativo,false);
                 } 
 
-                if (strIndirizzo != null) m_objDatiResidenza.Indirizzo.Valore = strIndirizzo;
-
                 // Page 1 of the model has its own layout for the K, ADR and CQC boxes and for the
                 // surname and name. It does not include the request type.
                 if (m_blnModello)
@@ -553,8 +551,11 @@ namespace GestioneStampeAspose
                 // The caller gets 1 and reads the message through Errore, which is cleared at the
                 // start of every call.
                 m_strErrore = ex.Message;
-                if (strIndirizzo != null) m_objDatiResidenza.Indirizzo.Valore = strIndirizzo;
                 return 1;
+            }
+            finally
+            {
+                if (strIndirizzo != null) m_objDatiResidenza.Indirizzo.Valore = strIndirizzo;
             }
         }
     }
