@@ -210,7 +210,14 @@ namespace JaltaBex
 				// from that path directly, and moduleName is never looked at.
 				if(axml.filePath.Length > 0)
 				{
-					assy = Assembly.LoadFrom(axml.filePath);
+					try
+					{
+						assy = Assembly.LoadFrom(axml.filePath);
+					}
+					catch(Exception)
+					{
+						assy = null;
+					}
 					if(assy == null)
 					{
 						lastErrorMsg = axml.Assembly + " Assembly not found";
@@ -673,6 +680,11 @@ namespace JaltaBex
 						{
 							aResult[0] = solbenorFieldInfo.GetValue(loadedObject);
 						}
+					}
+					else
+					{
+						lastErrorMsg = "Field not found: " + msg;
+						return (int)errorReturns.METHOD_NOT_FOUND;
 					}
 				}
 				catch(Exception e)

@@ -86,6 +86,7 @@ namespace Enterprise.Tests.JaltaBex
 		[InlineData("Somma", "due", 3, -2, "Somma")]
 		[InlineData("Nessuno", 1, 2, -2, "Nessuno")]
 		[InlineData("Dividi", 1, 0, -6, "zero")]
+		[InlineData("garrerenfld_get_m_strNessuno", null, 0, -2, "m_strNessuno")]	// no such field
 		public void ExecFunction_ChiamaIlMetodoPerNomeEArgomenti(string v_strMetodo, object a, object b, int v_iAtteso, string v_strErrore)
 		{
 			IJaltaBex bex = Carica("Mario");
@@ -201,6 +202,7 @@ namespace Enterprise.Tests.JaltaBex
 		[InlineData("<S><Gruppo><Assembly>{0}</Assembly></Gruppo><Altro>x</Altro></S>", 0)]	// the file's name wins; nested, unknown tags ignored
 		[InlineData("<S><Assembly>{0}</Assembly><Assembly>Nessuno</Assembly></S>", -3)]	// the last value wins
 		[InlineData("<S><FilePath>{1}</FilePath><Assembly>Nessuno</Assembly></S>", 0)]		// FilePath loads from that path
+		[InlineData("<S><FilePath>{1}.nessuno</FilePath></S>", -3)]						// no file at FilePath
 		[InlineData("<S><Assembly>{0}</Assembly>", -3)]								// broken file: its error
 		public void LoadEntity_LeggeIlFileAssemblyXML(string v_strXml, int v_iAtteso)
 		{
